@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Bell pad that raises the second platform.
+/// </summary>
+public class BellPlatform1 : MonoBehaviour
+{
+    public Animator PlatformAnim2;
+    public AudioSource AudioOn;
+    public Belltemple Belltemple;
+
+    private void OnTriggerEnter2D(Collider2D collision)
+    {
+        if (collision.tag == "Player")
+        {   
+            PlatformAnim2.SetTrigger("Open");
+        }
+
+    }
+    /// <summary>
+    /// No code here calls these methods, so animation events call them.
+    /// </summary>
+    void CreateAudio()
+    {
+
+        AudioOn.Play();
+    }
+
+    public void ReturnAnim2()
+    {
+        PlatformAnim2.SetTrigger("Close");
+    }
+    /// <summary>
+    /// Adds the digit set on the event to Belltemple's code.
+    /// </summary>
+    public void AddDigit(string digit)
+    {
+
+        Belltemple.codeTextValue += digit;
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using TMPro;
+
+public class DropdownSample : MonoBehaviour
+{
+    [SerializeField] private TextMeshProUGUI text;
+    [SerializeField] private TMP_Dropdown dropdownWithoutPlaceholder;
+    [SerializeField] private TMP_Dropdown dropdownWithPlaceholder;
+
+    /// <summary>
+    /// Only the placeholder dropdown is checked; a value of -1 there counts as no selection.
+    /// </summary>
+    public void OnButtonClick() {
+        text.text = dropdownWithPlaceholder.value > -1
+            ? $"Selected values:\n{dropdownWithoutPlaceholder.value} - {dropdownWithPlaceholder.value}"
+            : "Error: Please make a selection";
+    }
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class EndingCinematicSwitcher : MonoBehaviour
+{
+    public enemy enemy;
+
+    [SerializeField] private string sceneName;
+    private SceneSwitch sceneSwitch;
+    public Animator transition;
+    public bool EvilIsLow;
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        sceneSwitch = FindObjectOfType<SceneSwitch>();
+        EvilIsLow = false;
+    }
+
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Starts at 30 health or less and schedules another scene switch each frame.
+        if(enemy.currentHealth <= 30)
+        {
+            transition.SetTrigger("CloseUI");
+
+            EvilIsLow = true;
+
+            Invoke("Switcher", 0.5f);
+        }
+    }
+
+    /// <summary>
+    /// sceneSwitch comes from FindObjectOfType and is null if no SceneSwitch is in the scene.
+    /// </summary>
+    public void Switcher()
+    {
+        sceneSwitch.SwitchScene(sceneName);
+    }
+
+    
+}

@@ -1,0 +1,157 @@
+using UnityEngine;
+using System.IO;
+using System;
+
+/// <summary>
+/// One record shape for every save; each constructor fills only its own fields and leaves the rest
+/// at their defaults.
+/// </summary>
+[Serializable]
+public class PlayerData1
+{
+    public int level;
+    public float currentXp;
+    public float requiredXp;
+    public float[] position;
+     public float playerHealth;
+     public bool XpPoint;
+     public float volume;
+
+
+    public PlayerData1 (LevelSystem LevelSystem)
+    {   
+        level = LevelSystem.level;
+        currentXp = LevelSystem.currentXp;
+        requiredXp = LevelSystem.requiredXp;
+
+    }
+
+    public PlayerData1(HealthController HealthController)
+    {
+         playerHealth = HealthController.playerHealth;
+    }
+public PlayerData1(LevelUpPoints LevelUpPoints)
+    {
+        XpPoint = LevelUpPoints.XpPointON;
+    }
+
+  
+}
+/// <summary>
+/// Every method reads or writes the same JSON file in persistentDataPath.
+/// </summary>
+public class SaveSystem{
+
+  public static void SavePlayer ( LevelSystem LevelSystem)
+  {
+
+    string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
+        
+   PlayerData1 data = new PlayerData1(LevelSystem);
+
+  
+    // Overwrites the whole file; for example, a later SavePlayerH leaves level, currentXp and
+    // requiredXp at 0 in the file.
+    File.WriteAllText(path, JsonUtility.ToJson(data));
+  }   
+
+
+  public static PlayerData1 LoadPlayer()
+  {
+    string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
+    if(File.Exists(path))
+    {
+        // Returns the full record; fields not written by the last save come back as 0, false or
+        // null.
+        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
+
+          return data;
+    } 
+    else
+    {   
+        Debug.LogError("Save FFF" + path);
+        // Callers must handle null when nothing has been saved yet.
+        return null;
+    }
+  }
+
+    public static void SavePlayerH ( HealthController HealthController)
+  {
+
+    string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
+        
+   PlayerData1 data = new PlayerData1(HealthController);
+
+  
+    // Replaces the whole file, so level and XP data are lost until SavePlayer runs again.
+    File.WriteAllText(path, JsonUtility.ToJson(data));
+  }   
+
+
+  public static PlayerData1 LoadPlayerH()
+  {
+    string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
+    if(File.Exists(path))
+    {
+        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
+    
+
+          return data;
+    } 
+    else
+    {   
+        Debug.LogError("Save FFF" + path);
+        return null;
+    }
+  }
+  //// XpPoints
+  
+    public static void SavePlayerXP ( LevelUpPoints LevelUpPoints)
+  {
+
+    string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
+        
+   PlayerData1 data = new PlayerData1(LevelUpPoints);
+
+  
+    // Replaces the whole file with only XpPoint set.
+    File.WriteAllText(path, JsonUtility.ToJson(data));
+  }   
+
+
+  public static PlayerData1 LoadPlayerXP()
+  {
+    string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
+    if(File.Exists(path))
+    {
+        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
+    
+
+          return data;
+    } 
+    else
+    {   
+        Debug.LogError("Save FFF" + path);
+        return null;
+    }
+  }
+  /// <summary>
+  /// Reads the same shared file; volume holds whatever the last written record contained.
+  /// </summary>
+  public static PlayerData1 LoadVolumeLevel()
+  {
+    string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
+    if(File.Exists(path))
+    {
+        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
+    
+
+          return data;
+    } 
+    else
+    {   
+        Debug.LogError("Save FFF" + path);
+        return null;
+    }
+  }
+}
