@@ -1,6 +1,6 @@
 // Stand-in for Unity's 2D physics (UnityEngine): rigidbodies, colliders, joints and the overlap queries.
 // No real solver: a fixed step adds gravity, moves bodies by their velocity and sets a falling dynamic body
-// down on top of a solid collider that it reaches. Contacts are delivered by the host (Host.TriggerEnter ...).
+// down on top of a solid collider that it reaches from above. Contacts are delivered by the host (Host.TriggerEnter ...).
 using System.Collections.Generic;
 using System.Linq;
 
@@ -108,15 +108,15 @@ namespace UnityEngine
             {
                 if (!rb.simulated || rb.bodyType == RigidbodyType2D.Static) continue;
                 if (rb.bodyType == RigidbodyType2D.Dynamic) rb.velocity += gravity * (rb.gravityScale * dt);
-                rb.transform.position = rb.transform.position + (Vector3)(rb.velocity * dt);
-                if (rb.bodyType != RigidbodyType2D.Dynamic || rb.velocity.y > 0) continue;
                 Collider2D own = rb.GetComponents<Collider2D>().FirstOrDefault(c => c.enabled && !c.isTrigger);
-                if (own == null) continue;
+                float bottom = own != null ? own.Min.y : 0;
+                rb.transform.position = rb.transform.position + (Vector3)(rb.velocity * dt);
+                if (own == null || rb.bodyType != RigidbodyType2D.Dynamic || rb.velocity.y > 0) continue;
                 foreach (Collider2D ground in solids)
                 {
                     Rigidbody2D other = ground.attachedRigidbody;
                     if (ground.gameObject == rb.gameObject || (other != null && other.bodyType == RigidbodyType2D.Dynamic)) continue;
-                    if (!own.Touches(ground.Min, ground.Max) || own.Center.y < ground.Center.y) continue;
+                    if (!own.Touches(ground.Min, ground.Max) || bottom < ground.Max.y - 1e-3f) continue;
                     rb.transform.position = rb.transform.position + new Vector3(0, ground.Max.y - own.Min.y);
                     rb.velocity = new Vector2(rb.velocity.x, 0);
                 }
