@@ -3,7 +3,7 @@ using UnityEngine;
 public class NpcDetavtedDoor : MonoBehaviour
 {
     public Animator NpcAnim;
-    public KeyDoor KeyDoor;
+    public JailDoor KeyDoor;
 
 
     // Start is called before the first frame update

@@ -11,9 +11,12 @@ public class SettingSaver : MonoBehaviour
 
     public void SavePrefs()
     {
+        PlayerPrefs.SetFloat("volume", SettingMenu.volumeSlider.value);
     }
 
     public void LoadPrefs()
     {
+        SettingMenu.volumeSlider.value = PlayerPrefs.GetFloat("volume", 1f);
+        SettingMenu.SetVolume(SettingMenu.volumeSlider.value);
     }
 }
