@@ -23,7 +23,7 @@ namespace UnityEngine
         /// <summary>Called on every reset, so other stand-ins clear their state.</summary>
         internal static event Action Resetting;
 
-        /// <summary>A fresh world, saving into a new empty folder unless one is given.</summary>
+        /// <summary>A fresh world (the old objects are gone), saving into a new empty folder unless one is given.</summary>
         public static void Reset(string dataPath = null)
         {
             Engine.Clear();
@@ -98,6 +98,11 @@ namespace UnityEngine
 
         internal static void Clear()
         {
+            foreach (GameObject go in objects)
+            {
+                go.isDestroyed = true;
+                foreach (Component c in go.components) c.isDestroyed = true;
+            }
             objects = new List<GameObject>(); deferred = new List<MonoBehaviour>(); deferDepth = 0;
             invokes.Clear(); routines.Clear(); destroys.Clear(); pendingLoad = null; asyncLoad = null;
             fixedAccumulator = 0;
