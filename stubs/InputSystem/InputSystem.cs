@@ -60,7 +60,6 @@ namespace UnityEngine.InputSystem
             actions.Add(action);
             return action;
         }
-        public InputAction FindAction(string name) => actions.FirstOrDefault(a => a.name == name);
         public void Enable() { foreach (InputAction a in actions) a.Enable(); }
         public void Disable() { foreach (InputAction a in actions) a.Disable(); }
     }
@@ -86,8 +85,6 @@ namespace UnityEngine.InputSystem
 
 namespace UnityEngine.InputSystem.Controls
 {
-    public class ButtonControl
-    {
-        public bool isPressed { get; internal set; }
-    }
+    /// <summary>A button of a device; the game only names this namespace.</summary>
+    public class ButtonControl { }
 }

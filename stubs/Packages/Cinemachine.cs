@@ -12,7 +12,6 @@ namespace Cinemachine
     public class CinemachineBasicMultiChannelPerlin : CinemachineComponentBase
     {
         public float m_AmplitudeGain;
-        public float m_FrequencyGain = 1;
     }
 
     public class CinemachineVirtualCamera : MonoBehaviour

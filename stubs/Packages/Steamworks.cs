@@ -20,8 +20,6 @@ namespace Steamworks
 
         public static bool SetAchievement(string name) => unlocked.Add(name) || true;
 
-        public static bool ClearAchievement(string name) => unlocked.Remove(name) || true;
-
         public static bool StoreStats()
         {
             StoreCount++;

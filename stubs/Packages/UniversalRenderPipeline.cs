@@ -15,10 +15,7 @@ namespace UnityEngine.Rendering
         public ClampedFloatParameter(float value) { this.value = value; }
     }
 
-    public class VolumeComponent : ScriptableObject
-    {
-        public bool active = true;
-    }
+    public class VolumeComponent : ScriptableObject { }
 
     public class VolumeProfile : ScriptableObject
     {
@@ -42,7 +39,6 @@ namespace UnityEngine.Rendering
     public class Volume : Behaviour
     {
         public VolumeProfile profile = new VolumeProfile();
-        public float weight = 1;
     }
 }
 

@@ -5,10 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.UI
 {
-    public class Graphic : Behaviour
-    {
-        public Color color = Color.white;
-    }
+    public class Graphic : Behaviour { }
 
     public class Text : Graphic
     {
@@ -20,15 +17,7 @@ namespace UnityEngine.UI
         public float fillAmount = 1;
     }
 
-    public class Selectable : Behaviour
-    {
-        public bool interactable = true;
-    }
-
-    public class Button : Selectable
-    {
-        public Events.UnityEvent onClick = new Events.UnityEvent();
-    }
+    public class Selectable : Behaviour { }
 
     /// <summary>A value kept within minValue..maxValue, as Unity's slider keeps it.</summary>
     public class Slider : Selectable
@@ -68,7 +57,6 @@ namespace UnityEngine.Events
     {
         [NonSerialized] List<Action> listeners = new List<Action>();
         public void AddListener(Action call) => listeners.Add(call);
-        public void RemoveListener(Action call) => listeners.Remove(call);
         public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
     }
 }

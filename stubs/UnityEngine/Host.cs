@@ -169,7 +169,7 @@ namespace UnityEngine
             void Deliver(Collider2D self, Collider2D other)
             {
                 if (self == null || other == null) return;
-                object arg = collision ? new Collision2D(other, self) : (object)other;
+                object arg = collision ? new Collision2D(other) : (object)other;
                 foreach (MonoBehaviour mb in self.gameObject.components.OfType<MonoBehaviour>().ToList())
                 {
                     if (mb.isDestroyed) continue;
@@ -354,8 +354,6 @@ namespace UnityEngine
             invokes.Add((mb, m, Time.time + delay));
         }
 
-        internal static void CancelInvokes(MonoBehaviour mb) => invokes.RemoveAll(i => i.owner == mb);
-
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
             var r = new Routine { owner = mb, startFrame = Time.frameCount };
@@ -363,8 +361,6 @@ namespace UnityEngine
             if (Step(r)) routines.Add(r);
             return r.handle;
         }
-
-        internal static void StopCoroutines(MonoBehaviour mb) => routines.RemoveAll(r => r.owner == mb);
 
         /// <summary>Runs a coroutine to its next yield; false once it has ended.</summary>
         static bool Step(Routine r)
@@ -396,8 +392,6 @@ namespace UnityEngine
         internal static void Frame(float step)
         {
             Time.frameCount++;
-            Time.unscaledDeltaTime = step;
-            Time.unscaledTime += step;
             Time.deltaTime = step * Time.timeScale;
             Time.time += Time.deltaTime;
 

@@ -101,12 +101,6 @@ namespace UnityEngine
             return default;
         }
         public T[] GetComponents<T>() => components.Where(c => !c.isDestroyed).OfType<T>().ToArray();
-        public T GetComponentInChildren<T>()
-        {
-            foreach (GameObject g in Engine.Subtree(this))
-                if (g.activeInHierarchy) { T t = g.GetComponent<T>(); if (t != null) return t; }
-            return default;
-        }
 
         public bool CompareTag(string t) => tag == t;
 
@@ -133,7 +127,6 @@ namespace UnityEngine
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
         public bool CompareTag(string t) => gameObject.CompareTag(t);
         public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
     }
@@ -146,7 +139,6 @@ namespace UnityEngine
             get => enabledState;
             set { if (enabledState == value) return; enabledState = value; Engine.EnabledChanged(this); }
         }
-        public bool isActiveAndEnabled => enabledState && gameObject != null && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
@@ -154,10 +146,7 @@ namespace UnityEngine
         internal bool awoken, started, live, pending;
 
         public void Invoke(string methodName, float time) => Engine.QueueInvoke(this, methodName, time);
-        public void CancelInvoke() => Engine.CancelInvokes(this);
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-        public void StopAllCoroutines() => Engine.StopCoroutines(this);
-        public static void print(object message) => Debug.Log(message);
     }
 
     public class ScriptableObject : Object
@@ -165,7 +154,7 @@ namespace UnityEngine
         public static T CreateInstance<T>() where T : ScriptableObject, new() => new T();
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         Transform parentT;
         readonly List<Transform> children = new List<Transform>();
@@ -175,10 +164,7 @@ namespace UnityEngine
 
         public Transform parent { get => parentT; set => SetParent(value); }
         public Transform root => parentT is null ? this : parentT.root;
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
         internal IEnumerable<Transform> Children => children;
-        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
         public Vector3 localPosition { get => localPos; set => localPos = value; }
         public Quaternion localRotation { get => localRot; set => localRot = value; }
@@ -197,7 +183,6 @@ namespace UnityEngine
 
         public Vector3 right => rotation * Vector3.right;
         public Vector3 up => rotation * Vector3.up;
-        public Vector3 forward => rotation * Vector3.forward;
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
         public Vector3 InverseTransformPoint(Vector3 p)

@@ -15,12 +15,12 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float time, deltaTime, unscaledTime, unscaledDeltaTime;
+        public static float time, deltaTime;
         public static float timeScale = 1, fixedDeltaTime = 0.02f;
         public static int frameCount;
         internal static void Reset()
         {
-            time = deltaTime = unscaledTime = unscaledDeltaTime = 0;
+            time = deltaTime = 0;
             timeScale = 1; fixedDeltaTime = 0.02f; frameCount = 0;
         }
     }
@@ -29,7 +29,6 @@ namespace UnityEngine
     {
         public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "unity-standin", "default");
         public static void Quit() => Host.QuitRequested = true;
-        public static void LoadLevel(int index) => SceneManagement.SceneManager.LoadScene(index);
         public static void LoadLevel(string name) => SceneManagement.SceneManager.LoadScene(name);
     }
 
@@ -55,12 +54,9 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) => Put(key, value);
         public static void SetFloat(string key, float value) => Put(key, value);
-        public static void SetString(string key, string value) => Put(key, value);
         public static int GetInt(string key, int defaultValue = 0) => TryGet(key, JsonValueKind.Number, out var v) ? (int)v.GetDouble() : defaultValue;
         public static float GetFloat(string key, float defaultValue = 0) => TryGet(key, JsonValueKind.Number, out var v) ? v.GetSingle() : defaultValue;
-        public static string GetString(string key, string defaultValue = "") => TryGet(key, JsonValueKind.String, out var v) ? v.GetString() : defaultValue;
         public static bool HasKey(string key) => Load().ContainsKey(key);
-        public static void DeleteKey(string key) { var all = Load(); all.Remove(key); File.WriteAllText(FilePath, JsonSerializer.Serialize(all)); }
         public static void Save() { }
     }
 
@@ -95,7 +91,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.Error.WriteLine("Error: " + message);
     }
 
@@ -110,7 +105,6 @@ namespace UnityEngine
     {
         public static Color color;
         public static void DrawWireCube(Vector3 center, Vector3 size) { }
-        public static void DrawWireSphere(Vector3 center, float radius) { }
     }
 
     public class Animator : Behaviour
@@ -133,7 +127,6 @@ namespace UnityEngine
 
         public void SetTrigger(string name) => triggers[name] = TriggerCount(name) + 1;
         public void SetTrigger(int hash) => SetTrigger(Name(hash));
-        public void ResetTrigger(string name) => triggers.Remove(name);
         /// <summary>How often a trigger was set (the stand-in's record).</summary>
         public int TriggerCount(string name) => triggers.TryGetValue(name, out int n) ? n : 0;
 
@@ -167,16 +160,13 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public float volume = 1;
-        public bool loop;
         public bool isPlaying { get; private set; }
         /// <summary>How often Play was called, and the last clip given to PlayOneShot (the stand-in's record).</summary>
         public int PlayCount { get; private set; }
         public AudioClip LastOneShot { get; private set; }
         public void Play() { isPlaying = true; PlayCount++; }
         public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
         public void PlayOneShot(AudioClip oneShot) => LastOneShot = oneShot;
         public void PlayOneShot(AudioClip oneShot, float volumeScale) => LastOneShot = oneShot;
     }
@@ -216,15 +206,11 @@ namespace UnityEngine
 
     public class Renderer : Behaviour { }
 
-    public class SpriteRenderer : Renderer
-    {
-        public Color color = Color.white;
-    }
+    public class SpriteRenderer : Renderer { }
 
     public class LineRenderer : Renderer
     {
         [NonSerialized] readonly Dictionary<int, Vector3> points = new Dictionary<int, Vector3>();
-        public int positionCount = 2;
         public void SetPosition(int index, Vector3 position) => points[index] = position;
         public Vector3 GetPosition(int index) => points.TryGetValue(index, out Vector3 p) ? p : Vector3.zero;
     }

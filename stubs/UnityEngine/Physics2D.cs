@@ -12,7 +12,6 @@ namespace UnityEngine
         public float gravityScale = 1;
         public float mass = 1;
         public float angularDrag = 0.05f;
-        public bool simulated = true;
         [SerializeField] RigidbodyType2D type = RigidbodyType2D.Dynamic;
 
         public RigidbodyType2D bodyType { get => type; set => type = value; }
@@ -54,7 +53,7 @@ namespace UnityEngine
 
     public class BoxCollider2D : Collider2D
     {
-        public Vector2 size = Vector2.one;
+        public Vector2 size = new Vector2(1, 1);
         internal override Vector2 HalfSize => size * 0.5f;
     }
 
@@ -73,17 +72,14 @@ namespace UnityEngine
     public class Collision2D
     {
         public Collider2D collider { get; }
-        public Collider2D otherCollider { get; }
         public GameObject gameObject => collider.gameObject;
         public Transform transform => collider.transform;
-        public Rigidbody2D rigidbody => collider.attachedRigidbody;
-        public Collision2D(Collider2D collider, Collider2D otherCollider) { this.collider = collider; this.otherCollider = otherCollider; }
+        public Collision2D(Collider2D collider) { this.collider = collider; }
     }
 
     public class DistanceJoint2D : Behaviour
     {
         public Rigidbody2D connectedBody;
-        public float distance = 1;
     }
 
     public static class Physics2D
@@ -106,7 +102,7 @@ namespace UnityEngine
             var solids = Engine.All<Collider2D>().Where(c => c.enabled && !c.isTrigger).ToList();
             foreach (Rigidbody2D rb in Engine.All<Rigidbody2D>())
             {
-                if (!rb.simulated || rb.bodyType == RigidbodyType2D.Static) continue;
+                if (rb.bodyType == RigidbodyType2D.Static) continue;
                 if (rb.bodyType == RigidbodyType2D.Dynamic) rb.velocity += gravity * (rb.gravityScale * dt);
                 Collider2D own = rb.GetComponents<Collider2D>().FirstOrDefault(c => c.enabled && !c.isTrigger);
                 float bottom = own != null ? own.Min.y : 0;
