@@ -370,14 +370,13 @@ namespace UnityEngine
                 IEnumerator top = r.stack.Peek();
                 bool more;
                 try { more = top.MoveNext(); }
-                catch (Exception ex) { Debug.LogError($"{ex.GetType().Name} in coroutine of {r.owner.GetType().Name}: {ex.Message}"); more = false; r.stack.Clear(); break; }
+                catch (Exception ex) { Debug.LogError($"{ex.GetType().Name} in coroutine of {r.owner.GetType().Name}: {ex.Message}"); break; }
                 if (!more) { r.stack.Pop(); continue; }
                 object y = top.Current;
                 if (y is IEnumerator nested) { r.stack.Push(nested); continue; }
                 if (y is WaitForSeconds w) r.waitUntil = Time.time + w.seconds;
                 return true;
             }
-            r.handle.done = true;
             return false;
         }
 

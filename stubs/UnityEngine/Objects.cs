@@ -39,16 +39,7 @@ namespace UnityEngine
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.transform.root.gameObject.keepOnLoad = true;
         }
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            foreach (GameObject go in Engine.SceneObjects())
-            {
-                if (!go.activeInHierarchy) continue;
-                if (go is T g) return g;
-                foreach (Component c in go.components) if (c is T t) return t;
-            }
-            return null;
-        }
+        public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
         public static T[] FindObjectsOfType<T>() where T : Object
             => Engine.SceneObjects().Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.components.Cast<Object>().Prepend(g)).OfType<T>().Where(o => !o.isDestroyed).ToArray();
@@ -210,10 +201,7 @@ namespace UnityEngine
         }
     }
 
-    public sealed class Coroutine
-    {
-        internal bool done;
-    }
+    public sealed class Coroutine { }
 
     public class YieldInstruction { }
 

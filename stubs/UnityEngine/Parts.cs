@@ -49,13 +49,13 @@ namespace UnityEngine
             Directory.CreateDirectory(Application.persistentDataPath);
             File.WriteAllText(FilePath, JsonSerializer.Serialize(all));
         }
-        static bool TryGet(string key, JsonValueKind kind, out JsonElement value)
-            => Load().TryGetValue(key, out value) && (value.ValueKind == kind || kind == JsonValueKind.Number && value.ValueKind == JsonValueKind.Number);
+        static bool TryGetNumber(string key, out JsonElement value)
+            => Load().TryGetValue(key, out value) && value.ValueKind == JsonValueKind.Number;
 
         public static void SetInt(string key, int value) => Put(key, value);
         public static void SetFloat(string key, float value) => Put(key, value);
-        public static int GetInt(string key, int defaultValue = 0) => TryGet(key, JsonValueKind.Number, out var v) ? (int)v.GetDouble() : defaultValue;
-        public static float GetFloat(string key, float defaultValue = 0) => TryGet(key, JsonValueKind.Number, out var v) ? v.GetSingle() : defaultValue;
+        public static int GetInt(string key, int defaultValue = 0) => TryGetNumber(key, out var v) ? (int)v.GetDouble() : defaultValue;
+        public static float GetFloat(string key, float defaultValue = 0) => TryGetNumber(key, out var v) ? v.GetSingle() : defaultValue;
         public static bool HasKey(string key) => Load().ContainsKey(key);
         public static void Save() { }
     }
