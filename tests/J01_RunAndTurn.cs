@@ -8,7 +8,6 @@ public class J01_RunAndTurn : HostTest
     [Fact]
     public void RunTurnHouseSpeedAndCutscene()
     {
-        PlayerMovement.speed = 7; HouseWalk.speed = 4; PlayerMovemonetWithoutx2j.speed = 7; StartCutScene.isCutsceneOn = false;
         var pc = new PlayerControls();
         T Mover<T>() where T : MonoBehaviour
         {

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -7,7 +6,6 @@ public class J12_CheckpointSpawn : HostTest
     [Fact]
     public void OneMasterPlacesPlayer()
     {
-        typeof(GameMaster).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         GameMaster gm = null, dup = null; PosPlayer pp = null;
         Host.Scene(() => { gm = Obj("GM", tag: "GM").AddComponent<GameMaster>(); gm.LastCheckPointPos = new Vector2(5, 2); });
         Host.Frame();

@@ -16,7 +16,6 @@ public class J13_SpeedZones : HostTest
             sp = Zone<SpeedPoint>(); sp.PlayerMovement = pm; sp.SpeedSound = p.AddComponent<AudioSource>(); sp.XpAnim = an; sp.SpeedEffact = p.AddComponent<ParticleSystem>();
             gr = Zone<GravityToReal>(); gr.player = pm; gr.HitSound = Obj("H").AddComponent<AudioSource>(); gr.FallingS = Obj("F").AddComponent<AudioSource>();
         });
-        PlayerMovement.speed = 7;
         Host.Frame();
         void Enter(Component z) => Host.TriggerEnter(z.GetComponent<Collider2D>(), pl);
         void Feel(float a, float m, float g, float j) => Assert.Equal((a, m, g, j), (an.speed, pm.rb.mass, pm.rb.gravityScale, pm.jumpingPower));

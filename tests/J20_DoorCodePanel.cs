@@ -7,7 +7,6 @@ public class J20_DoorCodePanel : HostTest
     [Fact]
     public void LockerHoldsPlayerUntilCodeOrBack()
     {
-        PlayerMovement.speed = 7f; StartCutScene.isCutsceneOn = false;
         PlayerMovement pm = null; Collider2D pl = null, doorC = null; UIDoorCode code = null; GameObject panel = null;
         Host.Scene(() =>
         {

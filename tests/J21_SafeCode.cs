@@ -7,7 +7,6 @@ public class J21_SafeCode : HostTest
     [Fact]
     public void Code312OpensSafeAndCatSwitchesScene()
     {
-        Cat.isSafeOpened = false;
         Host.SceneNames.AddRange(new[] { "Room", "Next" });
         CodePanel cp = null;
         Host.Scene(() =>

@@ -9,7 +9,6 @@ public class J26_Coins : HostTest
     public void CoinsAddUpSaveAndUnlockOnce()
     {
         PlayerPrefs.SetInt("CoinCount", 5);
-        CoinController.Instance = null;
         CoinController cc = null, dup = null;
         var p = Obj("Player", tag: "Player").AddComponent<BoxCollider2D>();
         Host.Scene(() => { cc = Obj("Coins").AddComponent<CoinController>(); dup = Obj("Coins2").AddComponent<CoinController>(); });

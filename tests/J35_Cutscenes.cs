@@ -9,7 +9,6 @@ public class J35_Cutscenes : HostTest
     [Fact]
     public void TimedAndTriggeredSwaps()
     {
-        StartCutScene.isCutsceneOn = false;
         var due = new List<(float d, Func<bool> ok)>();
         T Due<T>(float d, T c, params string[] f) where T : Component { due.Add((d, () => Rig.Is(c, f))); return c; }
         void Timed<T>(float d, params string[] f) where T : Component => Due(d, Rig.Make<T>(f), f);
