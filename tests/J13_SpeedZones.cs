@@ -7,7 +7,6 @@ public class J13_SpeedZones : HostTest
     public void ZonesAndPresets()
     {
         PlayerMovement pm = null; Animator an = null; Collider2D pl = null; SpeedPoint sp = null; GravityToReal gr = null;
-        T Zone<T>() where T : Component { var c = Obj("Z").AddComponent<BoxCollider2D>(); return c.gameObject.AddComponent<T>(); }
         Host.Scene(() =>
         {
             var p = Obj("P", tag: "Player"); pl = p.AddComponent<BoxCollider2D>(); an = p.AddComponent<Animator>();

@@ -1,7 +1,6 @@
 using Steamworks;
 using UnityEngine;
 using Xunit;
-using static J29_TriggerDoorsAndZones;
 
 public class J26_Coins : HostTest
 {

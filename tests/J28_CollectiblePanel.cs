@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
-using static J29_TriggerDoorsAndZones;
 
 public class J28_CollectiblePanel : HostTest
 {

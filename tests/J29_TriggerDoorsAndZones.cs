@@ -5,18 +5,6 @@ using Xunit;
 
 public class J29_TriggerDoorsAndZones : HostTest
 {
-    /// <summary>A trigger zone with T; its public Animator and ParticleSystem fields get parts of its own object, each AudioSource field its own.</summary>
-    internal static T Zone<T>(float x = 0) where T : MonoBehaviour
-    {
-        var g = Obj(typeof(T).Name, x); g.AddComponent<BoxCollider2D>().isTrigger = true;
-        var (t, a, ps) = (g.AddComponent<T>(), g.AddComponent<Animator>(), g.AddComponent<ParticleSystem>());
-        foreach (var f in typeof(T).GetFields())
-            f.SetValue(t, f.FieldType == typeof(Animator) ? a : f.FieldType == typeof(ParticleSystem) ? ps : f.FieldType == typeof(AudioSource) ? new GameObject().AddComponent<AudioSource>() : f.GetValue(t));
-        return t;
-    }
-    internal static int N(Component c, string n) => c.GetComponent<Animator>().TriggerCount(n);
-    internal static Collider2D C(Component c) => c.GetComponent<Collider2D>();
-
     [Fact]
     public void ZonesAnswerPlayerAndRock()
     {

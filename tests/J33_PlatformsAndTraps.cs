@@ -2,7 +2,6 @@ using System;
 using Cinemachine;
 using UnityEngine;
 using Xunit;
-using static J29_TriggerDoorsAndZones;
 using Object = UnityEngine.Object;
 
 public class J33_PlatformsAndTraps : HostTest
