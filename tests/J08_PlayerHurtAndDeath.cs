@@ -11,6 +11,7 @@ public class J08_PlayerHurtAndDeath : HostTest
     {
         HealthController hc = null; HurtPlayer hp = null; Text tx = null; Collider2D pl = null, fc = null; Animator heat = null, pa = null;
         GameObject menu = null, ds = null; DeathScreen dsc = null; CinemachineBasicMultiChannelPerlin cam = null;
+        Host.SceneNames.AddRange(new[] { "Menu", "L1" });
         Host.ActiveScene = 1;
         Host.Scene(() =>
         {

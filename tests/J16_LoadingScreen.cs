@@ -9,6 +9,7 @@ public class J16_LoadingScreen : HostTest
     [Fact]
     public void LoadLevelShowsProgressUntilSceneIsActive()
     {
+        Host.SceneNames.AddRange(Enumerable.Range(0, 6).Select(i => "L" + i));
         LevelLoader ll = null; GameObject screen = null;
         Host.Scene(() =>
         {

@@ -82,6 +82,7 @@ public class J17_SceneSwitches : HostTest
         Host.Run(1);
         Assert.Equal((4, 3), (Host.LoadCount, Host.ActiveScene));
 
+        while (Host.SceneNames.Count <= 32) Host.SceneNames.Add("L" + Host.SceneNames.Count);
         int clicks = 0;
         var lc = Make<LongClickButton>("Skip"); lc.gameObject.AddComponent<Animator>(); lc.requiredHoldTime = 1;
         lc.fillImage = Make<Image>("Fill"); lc.onLongClick = new UnityEvent(); lc.onLongClick.AddListener(() => clicks++);

@@ -20,7 +20,8 @@ public class J24_JailKey : HostTest
             blue = Key("BlueKey", KeyOpen.KeyType.Blue);
         });
         Host.Frame();
-        Assert.False(red.gameObject.activeSelf);
+        Host.TriggerEnter(red, pl); Host.Frame();
+        Assert.True(red != null && !red.gameObject.activeSelf && !door.IsOpen);
         talk.Talk(); Host.Frame();
         Assert.True(red.gameObject.activeSelf);
 

@@ -25,10 +25,10 @@ public class J30_EnemyHealth : HostTest
             one = Obj("BossOne").AddComponent<BossOne>(); one.health = 50; one.anim = one.gameObject.AddComponent<Animator>();
         });
         Assert.Equal((1000, 1000f, 1000f), (boss.currentHealth, bar.maxValue, bar.value));
-        Host.Frame();   // rock 80 + roll 300
+        Host.Frame(1f / 60);   // rock 80 + roll 300
         Assert.Equal((620, 620f, 2, false), (boss.currentHealth, bar.value, boss.anim.TriggerCount("Hurt"), boss.IsDead));
         Host.TriggerEnter(dis, bossC);
-        Host.Frames(2); // the rock is off: only the roll hits
+        Host.Frames(2, 1f / 60); // one entry in the physics step turns the rock off: only the roll hits
         Assert.Equal((20, false, true), (boss.currentHealth, rock.enabled, wall.activeSelf));
         Host.Frames(2);
         Assert.Equal((true, 0f, 1, false), (boss.IsDead, bar.value, boss.anim.TriggerCount("Death"), wall.activeSelf));

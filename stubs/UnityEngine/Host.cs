@@ -164,8 +164,11 @@ namespace UnityEngine
             if (m != null) Call(mb, m, m.GetParameters().Length == 1 ? new[] { value } : null);
         }
 
+        /// <summary>Inside the physics step; no Enter or Stay where a collider is off or its object inactive.</summary>
         internal static void Contact(string message, Collider2D a, Collider2D b, bool collision)
         {
+            bool Live(Collider2D c) => c != null && c.enabled && c.gameObject.activeInHierarchy;
+            if (!message.EndsWith("Exit2D") && !(Live(a) && Live(b))) return;
             void Deliver(Collider2D self, Collider2D other)
             {
                 if (self == null || other == null) return;
@@ -177,8 +180,11 @@ namespace UnityEngine
                     if (m != null) Call(mb, m, new[] { arg });
                 }
             }
+            float frameDelta = Time.deltaTime;
+            Time.deltaTime = Time.fixedDeltaTime;
             Deliver(a, b);
             Deliver(b, a);
+            Time.deltaTime = frameDelta;
         }
 
         static void Wake(MonoBehaviour mb)

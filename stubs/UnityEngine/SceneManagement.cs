@@ -1,5 +1,6 @@
 // Stand-in for Unity's scene manager (UnityEngine.SceneManagement). A load takes effect at the end of the
-// frame: the objects not kept by DontDestroyOnLoad go, and the host's builder for the scene runs.
+// frame: the objects not kept by DontDestroyOnLoad go, and the host's builder for the scene runs. An index
+// past the host's list of scene names loads nothing and logs an error, as Unity does.
 namespace UnityEngine.SceneManagement
 {
     public struct Scene
@@ -14,7 +15,14 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() => new Scene { name = NameOf(Host.ActiveScene), buildIndex = Host.ActiveScene };
 
-        public static void LoadScene(int sceneBuildIndex) => Engine.RequestLoad(sceneBuildIndex);
+        static bool InBuild(int index)
+        {
+            if (index >= 0 && index < Host.SceneNames.Count) return true;
+            Debug.LogError($"Scene with build index {index} couldn't be loaded because it has not been added to the build settings");
+            return false;
+        }
+
+        public static void LoadScene(int sceneBuildIndex) { if (InBuild(sceneBuildIndex)) Engine.RequestLoad(sceneBuildIndex); }
 
         public static void LoadScene(string sceneName)
         {
@@ -26,6 +34,7 @@ namespace UnityEngine.SceneManagement
         /// <summary>Progress rises over frames to 0.9; the scene is then made active and the operation is done.</summary>
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex)
         {
+            if (!InBuild(sceneBuildIndex)) return null;
             Engine.asyncLoad = new AsyncOperation { sceneIndex = sceneBuildIndex };
             return Engine.asyncLoad;
         }
