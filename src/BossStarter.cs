@@ -47,7 +47,7 @@ public class BossStarter : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D collsion)
     {
-        if(collsion.tag == "Player")
+        if(collsion.tag == "Player" && !IsOn)
         {
             IntroMusic.Stop();
             BossIntro.SetTrigger("StartBoss");

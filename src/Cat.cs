@@ -10,6 +10,8 @@ public class Cat : MonoBehaviour
     void Start()
     {
         sceneSwitch = FindObjectOfType<SceneSwitch>();
+        // The flag is static, so a safe opened before this scene loaded does not switch it away.
+        isSafeOpened = false;
     }
 
     /// <summary>

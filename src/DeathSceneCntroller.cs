@@ -25,7 +25,7 @@ public class DeathSceneCntroller : MonoBehaviour
         }
         else
         {
-            if (HealthController.IsDeathScreenOn = false)
+            if (HealthController.IsDeathScreenOn == false)
             {
                 PauseMenu.SetActive(true);
             }

@@ -9,6 +9,7 @@ public class DrillSpiker : MonoBehaviour
 
     public Animator scissorsAnim;
     public Animator LavaAnim;
+    bool isDrilling;
 
     // Start is called before the first frame update
     void Start()
@@ -19,9 +20,10 @@ public class DrillSpiker : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Fires once either drill timer reaches zero, and keeps firing every frame after that.
-        if(Drill2.Timer <=0  ||Drill1.Timer <=0 )
+        // Fires once, when either drill timer reaches zero.
+        if((Drill2.Timer <=0  ||Drill1.Timer <=0) && !isDrilling)
         {
+            isDrilling = true;
             SpikesAnim.SetTrigger("AttackDrilling");
 
             

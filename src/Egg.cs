@@ -13,8 +13,8 @@ public class Egg : MonoBehaviour
         rb.velocity = transform.right * speed;
     }
 
-    // Update is called once per frame
-    void Update()
+    // Spawns the impact effect on each contact.
+    void OnTriggerEnter2D(Collider2D hitInfo)
     {
         Instantiate(impactEffect, transform.position, transform.rotation);
     }

@@ -30,17 +30,18 @@ public class EndCinematic : MonoBehaviour
         // Frees the cursor so the skip button can be clicked.
         Cursor.lockState = CursorLockMode.None;
         Cursor.visible = true;
-    }
 
-    // Update is called once per frame
-    void Update()
-    {
-        // Queues new calls every frame, so each action first runs at 44, 50 and 54.25 seconds.
+        // Queued once, so each action runs at 44, 50 and 54.25 seconds.
         Invoke("TurnOff", 44);
 
         Invoke("TrunOngameObjects", 50); 
 
         Invoke("TurnRookOn", 54.25f);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
 
     }
     public void SkipCinematic()

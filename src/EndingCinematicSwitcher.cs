@@ -21,8 +21,8 @@ public class EndingCinematicSwitcher : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Starts at 30 health or less and schedules another scene switch each frame.
-        if(enemy.currentHealth <= 30)
+        // Starts once at 30 health or less and schedules one scene switch.
+        if(enemy.currentHealth <= 30 && !EvilIsLow)
         {
             transition.SetTrigger("CloseUI");
 

@@ -48,12 +48,15 @@ public class FireKillsPlayer : MonoBehaviour
     }
 
     /// <summary>
-    /// Any exiting collider stops the damage, not only the player.
+    /// The player leaving stops the damage.
     /// </summary>
     private void OnTriggerExit2D(Collider2D collision)
     {
-        UIScreenHeat.SetBool("FireOn", false);
-        IsHuRTING = false;
+        if (collision.CompareTag("Player"))
+        {
+            UIScreenHeat.SetBool("FireOn", false);
+            IsHuRTING = false;
+        }
     }
 
     private void Damage()

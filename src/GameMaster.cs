@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Keeps a single instance; later copies destroy themselves so the first checkpoint position
-/// survives.
+/// Keeps a single instance across scene loads; later copies destroy themselves so the first
+/// checkpoint position survives.
 /// </summary>
 public class GameMaster : MonoBehaviour
 {
@@ -14,6 +14,7 @@ public class GameMaster : MonoBehaviour
         if (instance == null)
         {
             instance = this;
+            DontDestroyOnLoad(gameObject);
         }
         else
         {

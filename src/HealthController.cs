@@ -21,6 +21,8 @@ public class HealthController : MonoBehaviour
     /// </summary>
     public float playerHealth = 100;
     public bool IsDeathScreenOn;
+    // Set by the first call of UpdateHealth at zero health, so the death sequence runs once.
+    bool isDead;
     GameMaster gm;
     //to play BGS
     AudioSource audioSrc;
@@ -81,8 +83,10 @@ public class HealthController : MonoBehaviour
         healthBar.value = playerHealth;
 
         //when heath is 0 or less destroy the player and move to the next scene with coorutin
-        if (playerHealth <= 0)
+        if (playerHealth <= 0 && !isDead)
         {
+            isDead = true;
+
             // Translate uses local space by default, so this nudges the player one unit along its
             // own left.
             transform.Translate(Vector2.left);
@@ -194,9 +198,8 @@ public class HealthController : MonoBehaviour
 
     public void IncreaseHealth(int level)
     {
-        // currentHealth starts at 0, so the first call adds nothing. Example: currentHealth 80 and
-        // level 50 add 80 * 0.01 * 5 = 4.
-        playerHealth += currentHealth * .01f * ((100 - level) * .1f);
+        // Example: playerHealth 80 and level 50 add 80 * 0.01 * 5 = 4.
+        playerHealth += playerHealth * .01f * ((100 - level) * .1f);
         currentHealth = playerHealth;
     }
 
@@ -211,6 +214,11 @@ public class HealthController : MonoBehaviour
     {
         // Text and slider are set directly here, with none of the death checks in UpdateHealth.
         PlayerData1 data = SaveSystem.LoadPlayerH();
+        // LoadPlayerH returns null when nothing has been saved yet.
+        if (data == null)
+        {
+            return;
+        }
 
         playerHealth = data.playerHealth;
         healthText.text = playerHealth.ToString("0");
@@ -223,16 +231,15 @@ public class HealthController : MonoBehaviour
         // Keeps health from going below 0.
         if (playerHealth <= 0)
         {
-            healthText.text = playerHealth.ToString("0");
-            healthText = null;
             playerHealth = 0;
+            healthText.text = playerHealth.ToString("0");
         }
 
         // Caps health at 100.
         if (playerHealth >= 100)
         {
-            healthText.text = playerHealth.ToString("0");
             playerHealth = 100;
+            healthText.text = playerHealth.ToString("0");
         }
     }
 }

@@ -38,6 +38,7 @@ public class HouseWalk : MonoBehaviour
            currentMovement = ctx.ReadValue<Vector2>();
            movementPressed = currentMovement.x != 0f || currentMovement.y != 0f;
        };
+        controls.Gameplay.Move.canceled += ctx => movementPressed = false;
     }
   
    

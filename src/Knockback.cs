@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Pushes tagged enemies away from this object when their trigger is entered.
@@ -25,16 +26,23 @@ public class Knockback : MonoBehaviour
             Rigidbody2D Enemy = other.GetComponent<Rigidbody2D>();
             if (Enemy != null)
             {
-                // Made dynamic just for the impulse, then returned to kinematic.
+                // Made dynamic for the impulse, then returned to kinematic after KnockbackTime.
                 Enemy.isKinematic = false;
                 Vector2 difrance = Enemy.transform.position - transform.position;
                 // Fixed strength: an enemy at (3, 4) from this object gets impulse (2.4, 3.2),
                 // magnitude 4, whatever the distance.
                 difrance = difrance.normalized * 4f;
                 Enemy.AddForce(difrance, ForceMode2D.Impulse);
-                Enemy.isKinematic = true;
+                StartCoroutine(KnockCo(Enemy));
             }
             
         }
+    }
+
+    private IEnumerator KnockCo(Rigidbody2D Enemy)
+    {
+        yield return new WaitForSeconds(KnockbackTime);
+        Enemy.velocity = Vector2.zero;
+        Enemy.isKinematic = true;
     }
 }

@@ -44,6 +44,10 @@ public class LevelUpPoints : MonoBehaviour
     {
         // LoadPlayerXP returns null when the save file does not exist.
         PlayerData1 data = SaveSystem.LoadPlayerXP();
+        if (data == null)
+        {
+            return;
+        }
         XpPointON = data.XpPoint;
 
 

@@ -83,6 +83,7 @@ public class PlayerMovement : MonoBehaviour
             // animation.
             movementPressed = currentMovement.x != 0 || currentMovement.y != 0;
         };
+        controls.Gameplay.Move.canceled += ctx => movementPressed = false;
         controls.Gameplay.LookDown.performed += ctx =>
         {
 
@@ -211,9 +212,7 @@ public class PlayerMovement : MonoBehaviour
         rb.velocity = new Vector2(rb.velocity.x, rb.velocity.y * 0.5f);
     }
 
-     // The && binds only to IsGrounded(), so standing on the second check, desert or solid ground
-     // jumps on any callback phase, including cancel.
-     if (context.performed && IsGrounded() || IsGrounded2() || IsDesertGrounded() || IsSolidGrounded())
+     if (context.performed && (IsGrounded() || IsGrounded2() || IsDesertGrounded() || IsSolidGrounded()))
         {
             rb.velocity = new Vector2(rb.velocity.x, jumpingPower);
             anim.SetTrigger("jump");
@@ -236,7 +235,7 @@ public class PlayerMovement : MonoBehaviour
             extraJumps--;
 
 
-        }else if (context.performed && IsGrounded() || IsDesertGrounded() || IsSolidGrounded() || IsGrounded2() && extraJumps == 0)
+        }else if (context.performed && (IsGrounded() || IsDesertGrounded() || IsSolidGrounded() || IsGrounded2() && extraJumps == 0))
         {
 
 

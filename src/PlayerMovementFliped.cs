@@ -37,6 +37,7 @@ public class PlayerMovementFliped : MonoBehaviour
             currentMovement = ctx.ReadValue<Vector2>();
             movementPressed = currentMovement.x != 0 || currentMovement.y != 0;
         };
+        controls.Gameplay.Move.canceled += ctx => movementPressed = false;
     }
 
     // Start is called before the first frame update

@@ -4,7 +4,7 @@ using System;
 
 /// <summary>
 /// One record shape for every save; each constructor fills only its own fields and leaves the rest
-/// at their defaults.
+/// at their defaults, and each save keeps the other fields of the record already in the file.
 /// </summary>
 [Serializable]
 public class PlayerData1
@@ -47,11 +47,12 @@ public class SaveSystem{
 
     string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
         
-   PlayerData1 data = new PlayerData1(LevelSystem);
+   PlayerData1 data = File.Exists(path) ? LoadPlayer() : new PlayerData1(LevelSystem);
+   data.level = LevelSystem.level;
+   data.currentXp = LevelSystem.currentXp;
+   data.requiredXp = LevelSystem.requiredXp;
 
   
-    // Overwrites the whole file; for example, a later SavePlayerH leaves level, currentXp and
-    // requiredXp at 0 in the file.
     File.WriteAllText(path, JsonUtility.ToJson(data));
   }   
 
@@ -61,8 +62,7 @@ public class SaveSystem{
     string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
     if(File.Exists(path))
     {
-        // Returns the full record; fields not written by the last save come back as 0, false or
-        // null.
+        // Returns the full record; fields that no save has written come back as 0, false or null.
         PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
 
           return data;
@@ -80,10 +80,10 @@ public class SaveSystem{
 
     string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
         
-   PlayerData1 data = new PlayerData1(HealthController);
+   PlayerData1 data = File.Exists(path) ? LoadPlayerH() : new PlayerData1(HealthController);
+   data.playerHealth = HealthController.playerHealth;
 
   
-    // Replaces the whole file, so level and XP data are lost until SavePlayer runs again.
     File.WriteAllText(path, JsonUtility.ToJson(data));
   }   
 
@@ -111,10 +111,10 @@ public class SaveSystem{
 
     string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
         
-   PlayerData1 data = new PlayerData1(LevelUpPoints);
+   PlayerData1 data = File.Exists(path) ? LoadPlayerXP() : new PlayerData1(LevelUpPoints);
+   data.XpPoint = LevelUpPoints.XpPointON;
 
   
-    // Replaces the whole file with only XpPoint set.
     File.WriteAllText(path, JsonUtility.ToJson(data));
   }   
 

@@ -20,12 +20,12 @@ public class WormSponer : MonoBehaviour
     }
 
     /// <summary>
-    /// Spawns a worm at TranPoint1, then activates the WormEnemy object itself.
+    /// Spawns a worm at TranPoint1 and activates the spawned copy.
     /// </summary>
     public void Creatworm() {
 
-        Instantiate(WormEnemy, TranPoint1.position, TranPoint1.rotation);
-        WormEnemy.SetActive(true);
+        GameObject worm = Instantiate(WormEnemy, TranPoint1.position, TranPoint1.rotation);
+        worm.SetActive(true);
         
     }
 }

@@ -30,8 +30,8 @@ public class increaseDamgeP : MonoBehaviour
             // restores.
             PlyaerCombat.attackDamage = 80;
             PlyaerCombat.attac2kDamage = 140;
-            // Another pickup within the 10 seconds queues a second RturnD, and the first one ends
-            // the boost.
+            // Another pickup within the 10 seconds restarts the 10 seconds.
+            CancelInvoke("RturnD");
             Invoke("RturnD", 10f);
         }
     }

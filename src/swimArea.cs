@@ -21,7 +21,9 @@ public class swimArea : MonoBehaviour
 
      void OnTriggerExit2D(Collider2D coll)
      {
-        // Any trigger exit clears swimming, not only a Swim Area.
-        SwimPlayer.SetBool("Swim", false);
+        if(coll.gameObject.tag == "Swim Area")
+        {
+            SwimPlayer.SetBool("Swim", false);
+        }
      }
 }

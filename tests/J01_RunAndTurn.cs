@@ -30,7 +30,7 @@ public class J01_RunAndTurn : HostTest
             for (int i = 0; i < ms.Length; i++)
             {
                 Assert.Equal(dir * speeds[i], ms[i].GetComponent<Rigidbody2D>().velocity.x, 3);
-                Assert.True(dir == 0 || ms[i].GetComponent<Animator>().GetBool("run"));
+                Assert.Equal(dir != 0, ms[i].GetComponent<Animator>().GetBool("run"));
                 // PlayerMovementFliped starts facing left and turns by scale; the others turn around Y.
                 float facing = i == 2 ? -ms[i].transform.localScale.x : ms[i].transform.right.x;
                 if (dir != 0) Assert.Equal(dir, facing, 3);

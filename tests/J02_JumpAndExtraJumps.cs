@@ -32,12 +32,11 @@ public class J02_JumpAndExtraJumps : HostTest
         InputHost.Press("Gameplay", "Jump");
         Assert.Equal(16, rb.velocity.y);
         Assert.True(an.TriggerCount("jump") > 0 && pm.JumpSound.isPlaying);
-        Host.Frames(5);
-        float v = rb.velocity.y;
         InputHost.Release("Gameplay", "Jump");
-        Assert.Equal(v / 2, rb.velocity.y, 3);
+        Assert.Equal(8, rb.velocity.y);
 
         Host.Frames(5);
+        Jump();
         int jumps = an.TriggerCount("jump");
         Jump();
         Assert.Equal(jumps, an.TriggerCount("jump"));

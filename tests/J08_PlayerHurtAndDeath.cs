@@ -36,8 +36,8 @@ public class J08_PlayerHurtAndDeath : HostTest
         Assert.True(cam.m_AmplitudeGain == 3 && !heat.GetBool("FireOn") && pa.TriggerCount("Hurt") == 1 && hp.HurtS.isPlaying);
         Host.Frames(2);
         Assert.True(hc.playerHealth == 70 && tx.text == "70" && hc.healthBar.value == 70);
-        Burn(7);
-        Assert.True(tx.text == "0" && hc.healthBar.value == 0 && pa.TriggerCount("Dead") == 1 && hp.DeathS.isPlaying);
+        Burn(8); hc.UpdateHealth(); Host.Frame();
+        Assert.True(tx.text == "0" && hc.healthBar.value == 0 && pa.TriggerCount("Dead") == 1 && hp.DeathS.isPlaying && hc.transform.position.x == 1);
         Assert.False(hp.GetComponent<PlyaerCombat>().enabled || hp.GetComponent<CrossBow>().enabled || hp.GetComponent<PlayerMovement>());
         Host.Run(.9f);
         Assert.True(!ds.activeSelf && Time.timeScale == 1 && menu.activeSelf);
@@ -49,6 +49,6 @@ public class J08_PlayerHurtAndDeath : HostTest
         Time.timeScale = 0;
         hc.Resume();
         Host.Frame();
-        Assert.True(Host.LoadCount == 1 && Host.ActiveScene == 1 && Time.timeScale == 1 && !HealthController.GameIsPaused && PlayerMovement.speed == 6);
+        Assert.True(Host.LoadCount == 1 && Host.ActiveScene == 1 && Time.timeScale == 1 && !HealthController.GameIsPaused && PlayerMovement.speed == 6 && menu.activeSelf);
     }
 }

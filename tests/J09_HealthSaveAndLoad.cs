@@ -15,16 +15,18 @@ public class J09_HealthSaveAndLoad : HostTest
             sv = Obj("Save").AddComponent<BoxCollider2D>(); sv.gameObject.AddComponent<HealthSaver>().HealthController = hc;
             ld = Obj("Load").AddComponent<BoxCollider2D>(); ld.gameObject.AddComponent<HealthLoader>().HealthController = hc;
         });
+        hc.LoadPlayerHealth();
+        var ls = Obj("L").AddComponent<LevelSystem>(); ls.level = 3; ls.SavePlayer();
         hc.playerHealth = 63;
         Host.TriggerEnter(sv, pl);
+        ls.level = 1; ls.LoadPlayer();
+        Assert.Equal(3, ls.level);
         hc.playerHealth = 20;
         Host.TriggerEnter(ld, Obj("E").AddComponent<BoxCollider2D>());
         Assert.Equal(20, hc.playerHealth);
         Host.TriggerEnter(ld, pl);
         Assert.True(hc.playerHealth == 63 && tx.text == "63" && hc.healthBar.value == 63);
         hc.playerHealth = 80;
-        hc.IncreaseHealth(50);
-        Assert.Equal(80, hc.playerHealth);
         hc.IncreaseHealth(50);
         Assert.Equal(84, hc.playerHealth);
     }

@@ -26,6 +26,7 @@ public class J10_XpAndLevel : HostTest
     {
         string path = Application.persistentDataPath;
         Build();
+        lp.LoadPlayerXPOn();
         Assert.Equal("1", ls.levelText.text);
         Host.TriggerEnter(lpC, pl);
         Assert.True(lp.XpPointON && !lpC.enabled && lp.XpSound.isPlaying && lp.XpAnim.TriggerCount("XpGone") == 1);
@@ -41,10 +42,12 @@ public class J10_XpAndLevel : HostTest
         Assert.Equal((4, "4"), (ls.level, ls.levelText.text));
         Obj("Saver").AddComponent<LevelSaver>().LevelSystem = ls;
         Host.Frame();
+        lp.SavePlayerXPOn();
 
         Host.Reset(path); Build();
         Assert.Equal(1, ls.level);
         Host.TriggerEnter(loadC, pl);
-        Assert.Equal((4, "4"), (ls.level, ls.levelText.text));
+        lp.LoadPlayerXPOn();
+        Assert.Equal((4, "4", true), (ls.level, ls.levelText.text, lp.XpPointON));
     }
 }

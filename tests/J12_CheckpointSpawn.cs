@@ -1,20 +1,24 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class J12_CheckpointSpawn : HostTest
 {
     [Fact]
-    public void OneMasterPlacesPlayer()
+    public void OneMasterKeepsCheckpointOverReload()
     {
-        GameMaster gm = null, dup = null; PosPlayer pp = null;
-        Host.Scene(() => { gm = Obj("GM", tag: "GM").AddComponent<GameMaster>(); gm.LastCheckPointPos = new Vector2(5, 2); });
-        Host.Frame();
-        Host.Scene(() =>
+        GameMaster gm = null; PosPlayer pp = null;
+        Host.SceneNames.Add("L");
+        Host.Scene(Host.SceneBuilders["L"] = () =>
         {
-            dup = Obj("GM", tag: "GM").AddComponent<GameMaster>(); dup.LastCheckPointPos = new Vector2(9, 9);
+            gm = Obj("GM", tag: "GM").AddComponent<GameMaster>(); gm.LastCheckPointPos = new Vector2(9, 9);
             pp = Obj("P", 1, 1, "Player").AddComponent<PosPlayer>();
         });
+        var first = gm;
         Host.Frame();
-        Assert.True(dup == null && gm != null && pp.transform.position == new Vector3(5, 2));
+        first.LastCheckPointPos = new Vector2(5, 2);
+        SceneManager.LoadScene(0);
+        Host.Frames(2);
+        Assert.True(gm == null && first != null && pp.transform.position == new Vector3(5, 2));
     }
 }

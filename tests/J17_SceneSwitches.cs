@@ -69,8 +69,8 @@ public class J17_SceneSwitches : HostTest
         Assert.InRange(Time.time, 8.9f, 9.2f);
 
         ec.enemy.TakeDamage(70);
-        Host.Frame();
-        Assert.True(ec.EvilIsLow && ec.transition.TriggerCount("CloseUI") > 0);
+        Host.Frames(2);
+        Assert.True(ec.EvilIsLow && ec.transition.TriggerCount("CloseUI") == 1);
         Host.Run(0.5f);
         Assert.Equal((3, 2), (Host.LoadCount, Host.ActiveScene));
 

@@ -21,7 +21,7 @@ public class J30_EnemyHealth : HostTest
             (rock.AttackPoint, rock.enemyLayers) = (rock.transform, 1 << 9);
             var oh = Obj("Roll").AddComponent<ObjectsHitEnemies>(); (oh.AttackPoint, oh.enemyLayers) = (oh.transform, 1 << 9);
             var w = Obj("Wallend").AddComponent<Wallend>(); (w.BossUiSlider, w.wall, w.wallAnim) = (bar, wall = Obj("Wall"), w.gameObject.AddComponent<Animator>());
-            kb = Obj("Knock", 2, -4).AddComponent<BoxCollider2D>(); kb.gameObject.AddComponent<Knockback>();
+            kb = Obj("Knock", 2, -4).AddComponent<BoxCollider2D>(); kb.gameObject.AddComponent<Knockback>().KnockbackTime = .2f;
             one = Obj("BossOne").AddComponent<BossOne>(); one.health = 50; one.anim = one.gameObject.AddComponent<Animator>();
         });
         Assert.Equal((1000, 1000f, 1000f), (boss.currentHealth, bar.maxValue, bar.value));
@@ -35,7 +35,9 @@ public class J30_EnemyHealth : HostTest
         Assert.True(boss.anim.TriggerCount("Hurt") == 5 && far.currentHealth == 100 && far.anim.TriggerCount("Hurt") == 0);
 
         Host.TriggerEnter(kb, far.GetComponent<Collider2D>());
-        Assert.True(Vector2.Distance(rb.velocity, new Vector2(2.4f, 3.2f)) < 1e-4f && rb.isKinematic);
+        Assert.True(Vector2.Distance(rb.velocity, new Vector2(2.4f, 3.2f)) < 1e-4f && !rb.isKinematic);
+        Host.Run(.3f);
+        Assert.True(rb.isKinematic && rb.velocity == Vector2.zero && rb.position.x > 5.4f);
 
         one.TakeDamage(25); one.TakeDamage(25); one.TakeDamage(25);
         Assert.Equal((0, 2, 1), (one.currentHealth, one.anim.TriggerCount("Hurt"), one.anim.TriggerCount("Death")));

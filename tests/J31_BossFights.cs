@@ -54,7 +54,7 @@ public class J31_BossFights : HostTest
         F(190);
         Assert.True(!t.PlayerIsOnTrick && n > 40 && T("OnTrick") == n && T("Open") + T("AttackDrilling") == 0);
         F(10);
-        Assert.True(T("Open") == 1 && T("AttackDrilling") > 0 && d1.Timer == 5);
+        Assert.True(T("Open") == 1 && T("AttackDrilling") == 1 && d1.Timer == 5);
         Assert.True(i5.SetEquals(Enumerable.Range(0, 5)) && i8.SetEquals(Enumerable.Range(0, 8)));
         Assert.Equal((255, 256), (T("Attack"), ev.TriggerCount("Attack")));
         foreach (var e in new[] { "DrillOneAnimation", "SkipIntro", "FightMusic", "CreateEnemy1", "CreateEnemy3" }) Host.AnimationEvent(o, e);

@@ -53,7 +53,7 @@ public class J33_PlatformsAndTraps : HostTest
     public void ShootersSpawn()
     {
         var egg = Host.Prefab("Egg"); var e = egg.AddComponent<Egg>();
-        (e.rb, e.impactEffect) = (egg.AddComponent<Rigidbody2D>(), Host.Prefab("Impact")); e.rb.gravityScale = 0;
+        (e.rb, e.impactEffect) = (egg.AddComponent<Rigidbody2D>(), Host.Prefab("Impact")); egg.AddComponent<BoxCollider2D>(); e.rb.gravityScale = 0;
         var ball = Host.Prefab("Ball"); ball.AddComponent<Rigidbody2D>().gravityScale = 0; ball.AddComponent<BoxCollider2D>(); ball.AddComponent<Ball>();
         var wind = Zone<WindArea>(); (wind.strength, wind.direction, wind.tag) = (5, Vector2.right, "Wind Area");
         var et = Obj("Thrower").AddComponent<EggThrower>(); (et.bulletPrefab, et.firePoint) = (egg, Obj("FP", 1, 2).transform);
@@ -70,8 +70,9 @@ public class J33_PlatformsAndTraps : HostTest
         var first = Object.FindObjectOfType<Egg>();
         Host.Run(1.4f);
         Assert.Equal((2, 20f), (Count<Egg>(), first.rb.velocity.x));
+        Assert.Null(GameObject.Find("Impact(Clone)"));
+        Host.TriggerEnter(C(first), p);
         Assert.NotNull(GameObject.Find("Impact(Clone)"));
-        Host.AnimationEvent(ws.gameObject, "Creatworm"); Assert.True(ws.WormEnemy.activeSelf);
         Host.AnimationEvent(ws.gameObject, "Creatworm"); Assert.Equal(new Vector3(4, 0), GameObject.Find("Worm(Clone)").transform.position);
     }
 }

@@ -51,6 +51,7 @@ public class J35_Cutscenes : HostTest
             for (int i = 0; i < due.Count; i++) if (seen[i] == 0 && due[i].ok()) seen[i] = Time.time;
         }
         for (int i = 0; i < due.Count; i++) Assert.InRange(seen[i] - due[i].d, 0.09f, 0.25f);
+        Assert.Equal(2, e.CinemaAnim.TriggerCount("OnCinema")); // skipped, then the 44 s run
     }
 }
 

@@ -75,10 +75,10 @@ public class J36_SoundAndMusic : HostTest
         GameObject M() { var m = Obj("Music", tag: "music"); m.AddComponent<DontDestroy>(); return m; }
         GameObject music = null, ui = null, level = null;
         Host.SceneNames.AddRange(new[] { "A", "B" });
-        Host.SceneBuilders["B"] = () => M();
+        Host.SceneBuilders["B"] = () => { M(); Obj("UI").AddComponent<UiDontDestroy>(); };
         Host.Scene(() => { music = M(); (ui = Obj("UI")).AddComponent<UiDontDestroy>(); level = Obj("Level"); });
         SceneManager.LoadScene(1);
         Host.Frames(2);
-        Assert.True(GameObject.FindGameObjectsWithTag("music").Single() == music && ui && !level);
+        Assert.True(GameObject.FindGameObjectsWithTag("music").Single() == music && UnityEngine.Object.FindObjectsOfType<UiDontDestroy>().Single().gameObject == ui && !level);
     }
 }

@@ -360,6 +360,8 @@ namespace UnityEngine
             invokes.Add((mb, m, Time.time + delay));
         }
 
+        internal static void CancelInvoke(MonoBehaviour mb, string name) => invokes.RemoveAll(i => i.owner == mb && i.method.Name == name);
+
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
             var r = new Routine { owner = mb, startFrame = Time.frameCount };

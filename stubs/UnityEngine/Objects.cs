@@ -137,6 +137,7 @@ namespace UnityEngine
         internal bool awoken, started, live, pending;
 
         public void Invoke(string methodName, float time) => Engine.QueueInvoke(this, methodName, time);
+        public void CancelInvoke(string methodName) => Engine.CancelInvoke(this, methodName);
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
     }
 
