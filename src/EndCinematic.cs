@@ -39,11 +39,6 @@ public class EndCinematic : MonoBehaviour
         Invoke("TurnRookOn", 54.25f);
     }
 
-    // Update is called once per frame
-    void Update()
-    {
-
-    }
     public void SkipCinematic()
     {
       

@@ -33,9 +33,6 @@ public class HealthController : MonoBehaviour
     HurtPlayer HurtPlayer;
     SliderTrans SliderTrans;
 
-    //inizialise player helth variable
-    private float currentHealth;
-
     //current health variable to display on screen 
     [SerializeField] Text healthText;
 
@@ -200,7 +197,6 @@ public class HealthController : MonoBehaviour
     {
         // Example: playerHealth 80 and level 50 add 80 * 0.01 * 5 = 4.
         playerHealth += playerHealth * .01f * ((100 - level) * .1f);
-        currentHealth = playerHealth;
     }
 
     //method to save the data to the system
