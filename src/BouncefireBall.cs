@@ -40,7 +40,7 @@ public class BouncefireBall : MonoBehaviour
 
             float randomSpeed = UnityEngine.Random.Range(minSpeed, maxSpeed);
             // Any direction across a full circle in radians.
-            float randomAngle = UnityEngine.Random.Range(0f, 6.2831855f);
+            float randomAngle = UnityEngine.Random.Range(0f, Mathf.PI * 2f);
 
             Vector2 randomDirection = new Vector2(Mathf.Cos(randomAngle), Mathf.Sin(randomAngle)) * randomSpeed;
         // Each frame moves velocity halfway toward a new random vector.
