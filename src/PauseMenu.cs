@@ -204,7 +204,7 @@ public class PauseMenu : MonoBehaviour
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
 
         //Unpause Time
-        Time.timeScale = 01f;
+        Time.timeScale = 1f;
 
         //Hide Cursor
         Cursor.visible = false;
