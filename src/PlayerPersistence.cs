@@ -14,10 +14,9 @@ public class PlayerPersistence
     {
 
         PlayerData playerData = new PlayerData();
-      // Missing keys read as 0, so a first run gives position (0, 0) and level 0.
+      // Missing keys read as 0, so a first run gives position (0, 0).
       float x = PlayerPrefs.GetFloat("x");
       float y = PlayerPrefs.GetFloat("y");
-      int level = PlayerPrefs.GetInt("level");
       playerData.Location = new Vector2(x, y);
       return playerData;
     }
@@ -28,8 +27,7 @@ public class PlayerPersistence
         // default.
         LevelSystem levelSystem = new LevelSystem();
       
-      int level = PlayerPrefs.GetInt("level");
-      levelSystem.level = level;
+      levelSystem.level = PlayerPrefs.GetInt("level");
       return levelSystem;
     }
 }

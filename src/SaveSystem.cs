@@ -63,9 +63,7 @@ public class SaveSystem{
     if(File.Exists(path))
     {
         // Returns the full record; fields that no save has written come back as 0, false or null.
-        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
-
-          return data;
+        return JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
     } 
     else
     {   
@@ -93,10 +91,7 @@ public class SaveSystem{
     string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
     if(File.Exists(path))
     {
-        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
-    
-
-          return data;
+        return JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
     } 
     else
     {   
@@ -124,10 +119,7 @@ public class SaveSystem{
     string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
     if(File.Exists(path))
     {
-        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
-    
-
-          return data;
+        return JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
     } 
     else
     {   
@@ -143,10 +135,7 @@ public class SaveSystem{
     string path = Application.persistentDataPath + "/PlayerManagerData.Evrevik";
     if(File.Exists(path))
     {
-        PlayerData1 data = JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
-    
-
-          return data;
+        return JsonUtility.FromJson<PlayerData1>(File.ReadAllText(path));
     } 
     else
     {   

@@ -14,8 +14,6 @@ public class TrickBossArea : MonoBehaviour
     {
         PlayerIsOnTrick = false;
 
-        BoxCollider2D SpelledObjctes = Col.GetComponent<BoxCollider2D>();
-
 
 
     }
