@@ -45,9 +45,9 @@ public class BossStarter : MonoBehaviour
         }
     }
 
-    void OnTriggerEnter2D(Collider2D collsion)
+    void OnTriggerEnter2D(Collider2D collision)
     {
-        if(collsion.tag == "Player" && !IsOn)
+        if(collision.tag == "Player" && !IsOn)
         {
             IntroMusic.Stop();
             BossIntro.SetTrigger("StartBoss");

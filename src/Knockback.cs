@@ -28,11 +28,11 @@ public class Knockback : MonoBehaviour
             {
                 // Made dynamic for the impulse, then returned to kinematic after KnockbackTime.
                 Enemy.isKinematic = false;
-                Vector2 difrance = Enemy.transform.position - transform.position;
+                Vector2 difference = Enemy.transform.position - transform.position;
                 // Fixed strength: an enemy at (3, 4) from this object gets impulse (2.4, 3.2),
                 // magnitude 4, whatever the distance.
-                difrance = difrance.normalized * 4f;
-                Enemy.AddForce(difrance, ForceMode2D.Impulse);
+                difference = difference.normalized * 4f;
+                Enemy.AddForce(difference, ForceMode2D.Impulse);
                 StartCoroutine(KnockCo(Enemy));
             }
             

@@ -22,9 +22,9 @@ public class ObjectsHitEnemies : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-       Collider2D[] hitEnemis =  Physics2D.OverlapCircleAll(AttackPoint.position, attackrange, enemyLayers);
+       Collider2D[] hitEnemies =  Physics2D.OverlapCircleAll(AttackPoint.position, attackrange, enemyLayers);
         
-       foreach(Collider2D c in hitEnemis){
+       foreach(Collider2D c in hitEnemies){
         Debug.Log("We hit" + c.name);
         // Assumes every collider on enemyLayers carries an enemy component.
         c.GetComponent<enemy>().TakeDamage(attackDamage);

@@ -16,9 +16,9 @@ public class SceneSwitchTrigger : MonoBehaviour
     /// <summary>
     /// Only objects tagged Player start the fade.
     /// </summary>
-    private void OnTriggerEnter2D(Collider2D collsion)
+    private void OnTriggerEnter2D(Collider2D collision)
     {
-        if (collsion.tag == "Player")
+        if (collision.tag == "Player")
         {
             transition.SetTrigger("CloseUI");
             // The one-second delay lets CloseUI play before loading. Invoke finds Switcher by
